@@ -1,0 +1,53 @@
+using System;
+using System.Linq;
+ 
+namespace cmd5c_02
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            Boolean active = false;
+            // The loop ends once a case sets active to true, so a chosen operation or exit leaves
+            // the loop. Input that matches no case leaves active false and shows the menu again.
+            while(active == false)//While loop for a clean restart (return to main menu after operation has ended).
+            {
+            try
+            {
+            MD5 md5start = new MD5();
+            Console.Clear();
+            Console.Title = "ConsoleMD5Converter - Ver. 0.2";//Sets the title of the console.
+            md5start.header();//Builds the header of the console.
+            md5start.credit();
+            Console.WriteLine("Choose one of the following three options: \n------------------------------------------ \n[1] to convert a string into a MD5-Hash\n[2] to compare two MD5-Hashes\n[E] to exit the application\n\nNote: a. Just enter the characters without the \"[]\"\n      b. To copy/paste strings into or out of your console, the 'Quick-Edit-Modus' must be activated.");//Instructions for user.
+            Console.WriteLine();
+            Console.WriteLine("Choose:");
+            // Convert.ToChar throws unless the line is exactly one character, and also at end of
+            // input.
+            switch (Convert.ToChar(Console.ReadLine()))//Converts console input into character. 
+            {
+                case '1':
+                    active = true;
+                    md5start.convert();
+                    break;
+ 
+                case '2':
+                    active = true;
+                    md5start.compare();
+                    break;
+ 
+                case 'E':
+                case 'e':
+                    active = true;
+                    break;
+            }
+            }
+            catch (Exception)//Cares for unexpected input from user.
+            {
+                // The exception is dropped and the menu is shown again.
+                active = false;
+            }    
+            }
+        }
+    }
+}
