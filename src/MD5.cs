@@ -65,7 +65,7 @@ namespace cmd5c_02
             byte[] textByte = Encoding.Default.GetBytes(password);
             try
             {
-                MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();//Creates MD5CryptoServiceProvider object.
+                using MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();//Creates MD5CryptoServiceProvider object, disposed when the method leaves.
                 // Hash an input string and return the hash as a 32 character hexadecimal string.
                 byte[] hash = md5.ComputeHash(textByte);
                 string hashOut = "";
