@@ -39,9 +39,7 @@ namespace cmd5c_02
             // String.Compare returns zero only when the two inputs compare equal under the current
             // culture. The comparison is case-sensitive, so hex hashes typed in different cases
             // count as different.
-            String stringreader = Convert.ToString(String.Compare(one, two));
-            short shortreader = Convert.ToInt16(stringreader);
-            if(shortreader == 0)
+            if(String.Compare(one, two) == 0)
             {
                 Console.WriteLine("The MD5-Hashes or strings are the same.");
                 Console.ReadLine();
