@@ -7,10 +7,10 @@ namespace cmd5c_02
     {
         static void Main(string[] args)
         {
-            Boolean active = false;
-            // The loop ends once a case sets active to true, so a chosen operation or exit leaves
-            // the loop. Input that matches no case leaves active false and shows the menu again.
-            while(active == false)//While loop for a clean restart (return to main menu after operation has ended).
+            Boolean done = false;
+            // The loop ends once a case sets done to true, so a chosen operation or exit leaves
+            // the loop. Input that matches no case leaves done false and shows the menu again.
+            while(done == false)//While loop for a clean restart (return to main menu after operation has ended).
             {
             try
             {
@@ -28,25 +28,25 @@ namespace cmd5c_02
             switch (Convert.ToChar(choice))//Converts console input into character. 
             {
                 case '1':
-                    active = true;
+                    done = true;
                     md5start.convert();
                     break;
  
                 case '2':
-                    active = true;
+                    done = true;
                     md5start.compare();
                     break;
  
                 case 'E':
                 case 'e':
-                    active = true;
+                    done = true;
                     break;
             }
             }
             catch (Exception)//Cares for unexpected input from user.
             {
                 // The exception is dropped and the menu is shown again.
-                active = false;
+                done = false;
             }    
             }
         }
