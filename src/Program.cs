@@ -10,7 +10,7 @@ namespace cmd5c_02
             Boolean done = false;
             // The loop ends once a case sets done to true, so a chosen operation or exit leaves
             // the loop. Input that matches no case leaves done false and shows the menu again.
-            while(done == false)//While loop for a clean restart (return to main menu after operation has ended).
+            while(done == false)//While loop for a clean restart (return to main menu after unexpected input).
             {
             try
             {
