@@ -22,7 +22,8 @@ namespace cmd5c_02
             Console.WriteLine("Choose one of the following three options: \n------------------------------------------ \n[1] to convert a string into a MD5-Hash\n[2] to compare two MD5-Hashes\n[E] to exit the application\n\nNote: a. Just enter the characters without the \"[]\"\n      b. To copy/paste strings into or out of your console, the 'Quick-Edit-Modus' must be activated.");//Instructions for user.
             Console.WriteLine();
             Console.WriteLine("Choose:");
-            // Convert.ToChar throws unless the line is exactly one character.
+            // Convert.ToChar throws unless the line is exactly one character, and also at end of
+            // input, so a null line leaves the loop before it.
             String choice = Console.ReadLine();
             if (choice == null) break;//Ends the program at end of input, which would otherwise repeat the menu forever.
             switch (Convert.ToChar(choice))//Converts console input into character. 
